@@ -21,6 +21,9 @@ namespace ConfigWizard
             this.btn_Print = new System.Windows.Forms.Button();
             this.btn_Back = new System.Windows.Forms.Button();
             this.btn_Next = new System.Windows.Forms.Button();
+            this.btn_Write = new System.Windows.Forms.Button();
+            this.chk_Run = new System.Windows.Forms.CheckBox();
+            this.btn_Read = new System.Windows.Forms.Button();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.SuspendLayout();
@@ -77,6 +80,33 @@ namespace ConfigWizard
             this.btn_Next.Text = "Next >";
             this.btn_Next.Click += new System.EventHandler(this.btn_Next_Click);
             // 
+            // btn_Write
+            // 
+            this.btn_Write.Location = new System.Drawing.Point(5, 476);
+            this.btn_Write.Name = "btn_Write";
+            this.btn_Write.Size = new System.Drawing.Size(115, 23);
+            this.btn_Write.TabIndex = 6;
+            this.btn_Write.Text = "Write to module";
+            this.btn_Write.Click += new System.EventHandler(this.btn_Write_Click);
+            // 
+            // chk_Run
+            // 
+            this.chk_Run.AutoSize = true;
+            this.chk_Run.Location = new System.Drawing.Point(127, 480);
+            this.chk_Run.Name = "chk_Run";
+            this.chk_Run.Size = new System.Drawing.Size(110, 17);
+            this.chk_Run.TabIndex = 7;
+            this.chk_Run.Text = "Run after writing";
+            // 
+            // btn_Read
+            // 
+            this.btn_Read.Location = new System.Drawing.Point(255, 476);
+            this.btn_Read.Name = "btn_Read";
+            this.btn_Read.Size = new System.Drawing.Size(115, 23);
+            this.btn_Read.TabIndex = 8;
+            this.btn_Read.Text = "Read from module";
+            this.btn_Read.Click += new System.EventHandler(this.btn_Read_Click);
+            // 
             // openFileDialog
             // 
             this.openFileDialog.Filter = "Backup (*.bin)|*.bin|All files (*.*)|*.*";
@@ -89,18 +119,22 @@ namespace ConfigWizard
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(615, 475);
+            this.ClientSize = new System.Drawing.Size(615, 505);
             this.Controls.Add(this.panel_Page);
             this.Controls.Add(this.btn_Open);
             this.Controls.Add(this.btn_Save);
             this.Controls.Add(this.btn_Print);
             this.Controls.Add(this.btn_Back);
             this.Controls.Add(this.btn_Next);
+            this.Controls.Add(this.btn_Write);
+            this.Controls.Add(this.chk_Run);
+            this.Controls.Add(this.btn_Read);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "MainForm";
             this.Text = "Configuration Wizard";
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         private System.Windows.Forms.Panel panel_Page;
@@ -109,6 +143,9 @@ namespace ConfigWizard
         private System.Windows.Forms.Button btn_Print;
         private System.Windows.Forms.Button btn_Back;
         private System.Windows.Forms.Button btn_Next;
+        private System.Windows.Forms.Button btn_Write;
+        private System.Windows.Forms.CheckBox chk_Run;
+        private System.Windows.Forms.Button btn_Read;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
         private System.Windows.Forms.SaveFileDialog saveFileDialog;
     }

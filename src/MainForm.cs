@@ -1,5 +1,7 @@
 using System;
+using System.Text;
 using System.Windows.Forms;
+using ConfigWizard.Properties;
 
 namespace ConfigWizard
 {
@@ -38,7 +40,7 @@ namespace ConfigWizard
             CurrentPage = page;
             btn_Back.Enabled = page != modbusPage;
             btn_Next.Enabled = page != summary;
-            btn_Print.Enabled = page == summary;
+            btn_Print.Enabled = btn_Write.Enabled = btn_Read.Enabled = chk_Run.Enabled = page == summary;
         }
 
         /// <summary>
@@ -89,6 +91,34 @@ namespace ConfigWizard
             return msg;
         }
 
+        /// <summary>
+        /// Writes the configuration to the module at the Summary page's address.
+        /// </summary>
+        internal string WriteToModule()
+        {
+            string msg = summary.OutputData();
+            if (msg == null && ModuleLink.Exchange(config.OldLocalIP, config.ExportToNet(chk_Run.Checked)) == null)
+                msg = Resources.ConnectFail;
+            return msg;
+        }
+
+        /// <summary>
+        /// Reads the module's configuration; the Summary shows it now, the other pages when
+        /// they are visited.
+        /// </summary>
+        internal string ReadFromModule()
+        {
+            string msg = summary.OutputData();
+            if (msg == null)
+            {
+                byte[] reply = ModuleLink.Exchange(config.OldLocalIP, Encoding.ASCII.GetBytes("<GET>"));
+                msg = reply == null ? Resources.ConnectFail : config.ImportFromNet(reply);
+            }
+            if (msg == null)
+                summary.InputData();
+            return msg;
+        }
+
         private static void ShowMessage(string msg)
         {
             if (msg != null)
@@ -122,6 +152,16 @@ namespace ConfigWizard
         private void btn_Print_Click(object sender, EventArgs e)
         {
             summary.PrintText();
+        }
+
+        private void btn_Write_Click(object sender, EventArgs e)
+        {
+            ShowMessage(WriteToModule());
+        }
+
+        private void btn_Read_Click(object sender, EventArgs e)
+        {
+            ShowMessage(ReadFromModule());
         }
     }
 }
