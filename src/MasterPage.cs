@@ -55,7 +55,6 @@ namespace ConfigWizard
             // controls into a stale row.
             LastSelIndex = -1;
             comboBox_DataType.SelectedIndex = (int)config.DataType;
-            comboBox_DataType.SelectedIndex = 1;
             var list = dic.Values.OrderBy(c => c.Index).ToList();
             listBox.Items.Clear();
             for (int i = 0; i < list.Count; i++)

@@ -69,12 +69,6 @@ namespace ConfigWizard
                 comboBox_TagType.SelectedIndex = (int)config.DataType;
             }
 
-            // This unconditionally overrides the index chosen just above, so the page always opens
-            // with INT, whatever DataType holds. Changing SelectedIndex raises
-            // comboBox_TagType_SelectedIndexChanged, which recomputes every start-byte maximum and
-            // size minimum before the area values below are assigned.
-            comboBox_TagType.SelectedIndex = 1;
-
             // 写线圈
             ck_0x.Checked = config.Coil0.Enable;
             if (config.Coil0.Enable)
@@ -295,15 +289,12 @@ namespace ConfigWizard
 
         /// <summary>
         /// Returns how many tag elements the data area holds for the chosen type: 496 SINT, 248 INT
-        /// or 124 for the 4-byte types on the output side. Start-byte maximums subtract an area's
-        /// element count from this.
+        /// or 124 for the 4-byte types on the output side, 500, 250 or 125 on the input side.
+        /// Start-byte maximums subtract an area's element count from this.
         /// </summary>
         static int calcNormalMax(bool isOut, TagDataType DType)
         {
             int max = 496;
-            // isOut is overwritten here, so every caller gets the output-side limit (496, 248 or
-            // 124) whatever it passes; the larger input-side branches below are never taken.
-            isOut = true;
             switch (DType)
             {
                 case TagDataType.SINT:
@@ -347,8 +338,7 @@ namespace ConfigWizard
         private void num_size_0x_ValueChanged(object sender, EventArgs e)
         {
             int SizeVal = (int)num_size_0x.Value;
-            // The coil areas pass true for output; the 0x_i area passes false, though
-            // calcNormalMax treats both alike.
+            // The output coil areas pass true; the 0x_i input area passes false.
             num_DBBegin_0x.Maximum = calcCoilTagBeginMax(SizeVal,true,(TagDataType)this.comboBox_TagType.SelectedIndex);
 
             textBox_0x.Text = String.Format("000001 - {0:D6}", (int)num_size_0x.Value);

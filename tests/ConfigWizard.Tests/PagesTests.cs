@@ -111,6 +111,41 @@ public class PagesTests
     }
 
     [Fact]
+    public void LoadedDataTypesSurviveThePages()
+    {
+        var slave = new DataContainer { SlaveID = 2, DataType = TagDataType.DINT };
+        var slavePage = new SlavePage(slave);
+        slavePage.InputData();
+        Assert.Null(slavePage.OutputData());
+        Assert.Equal(TagDataType.DINT, slave.DataType);
+
+        var master = new DataContainer { SlaveID = 0, DataType = TagDataType.CDAB };
+        var cmd = NewCmd(1, RegType.Rsg4Int);
+        cmd.RsgCountR = 3;
+        master.CollectionMasterCommand.Add(cmd.id, cmd);
+        var masterPage = new MasterPage(master);
+        masterPage.InputData();
+        Assert.Null(masterPage.OutputData());
+        Assert.Equal(TagDataType.CDAB, master.DataType);
+        // REAL counts are kept even.
+        Assert.Equal(4, cmd.RsgCountR);
+    }
+
+    [Fact]
+    public void SlaveInputAreasGetTheInputArrayLimits()
+    {
+        var config = new DataContainer { SlaveID = 2, DataType = TagDataType.SINT };
+        config.Rsg40.Enable = config.Rsg40_in.Enable = true;
+        config.Rsg40.RsgCount = config.Rsg40_in.RsgCount = 10;
+        var page = new SlavePage(config);
+        page.InputData();
+
+        // 10 registers take 20 SINT elements of the 500-element input and 496-element output arrays.
+        Assert.Equal(480, Ui.Find<NumericUpDown>(page, "num_DBBegin_4x_i").Maximum);
+        Assert.Equal(476, Ui.Find<NumericUpDown>(page, "num_DBBegin_4x").Maximum);
+    }
+
+    [Fact]
     public void SummaryListsMasterCommandsByDirection()
     {
         var config = new DataContainer { SlaveID = 0, DataType = TagDataType.INT };
