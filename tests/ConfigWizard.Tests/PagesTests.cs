@@ -162,6 +162,10 @@ public class PagesTests
         Assert.Equal(new[] { "1", "2", "400001 - 400010", "-->", "I1.Data[5] - I1.Data[14]" }, rows[1]);
         Assert.Equal(new[] { "2", "3", "FC08", "-->", "I1.Data[9]" }, rows[2]);
         Assert.Equal(3, rows.Length);
+        // The hidden box holds the text that Print draws on the page.
+        string print = Ui.Find<RichTextBox>(page, "richTextBox").Text;
+        Assert.StartsWith("\t\t\tWorking as Modbus master", print);
+        Assert.Contains("1\t\t400021 - 400024\t\t<--\t\tO1.Data[0] - O1.Data[3]", print);
     }
 
     [Fact]
@@ -180,6 +184,9 @@ public class PagesTests
         Assert.Equal(new[] { "1", "4", "000001 - 000020", "<--", "O1.Data[3] - O1.Data[5]" }, rows[0]);
         Assert.Equal(new[] { "2", "4", "401001 - 401008", "-->", "I1.Data[0] - I1.Data[15]" }, rows[1]);
         Assert.Equal(2, rows.Length);
+        string print = Ui.Find<RichTextBox>(page, "richTextBox").Text;
+        Assert.StartsWith("\t\t\tWorking as Modbus slave, ID 4", print);
+        Assert.Contains("2\t401001 - 401008\t-->\tI1.Data[0] - I1.Data[15]", print);
     }
 
     // A command as the page itself makes them: counts and starts are at least 1.
