@@ -196,10 +196,8 @@ namespace ConfigWizard
                             case TagDataType.BADC:
                             case TagDataType.CDAB:
                             case TagDataType.DCBA:
-                                // Unlike the DINT branch, these byte-order types have no coil
-                                // case, so coils here are also counted as registers / 2 and not as
-                                // registers / 32 rounded up.
-                                dbEnd = mc.RsgCountW / 2;
+                                // As in the DINT branch, coils pack 32 to an element, rounded up.
+                                dbEnd = (mc.RegsterType == RegType.Coil0 || mc.RegsterType == RegType.Coil1) ? (mc.RsgCountW + 31) / 32 : mc.RsgCountW / 2;
                                 dbEnd = dbEnd + mc.DBBeginW;
                                 break;
                             default:
@@ -310,7 +308,7 @@ namespace ConfigWizard
                             case TagDataType.BADC:
                             case TagDataType.CDAB:
                             case TagDataType.DCBA:
-                                dbEnd = mc.RsgCountR / 2;
+                                dbEnd = (mc.RegsterType == RegType.Coil0 || mc.RegsterType == RegType.Coil1) ? (mc.RsgCountR + 31) / 32 : mc.RsgCountR / 2;
                                 dbEnd = dbEnd + mc.DBBeginR;
 
                                 break;

@@ -166,6 +166,17 @@ public class PagesTests
         string print = Ui.Find<RichTextBox>(page, "richTextBox").Text;
         Assert.StartsWith("\t\t\tWorking as Modbus master", print);
         Assert.Contains("1\t\t400021 - 400024\t\t<--\t\tO1.Data[0] - O1.Data[3]", print);
+
+        // Coils under a byte-order type pack 32 to an element, as under DINT.
+        var real = new DataContainer { SlaveID = 0, DataType = TagDataType.CDAB };
+        var coils = new MasterCmd(Guid.NewGuid()) { Index = 1, DataDirection = DataFlow.Both, RegsterType = RegType.Coil0,
+            RsgBeginR = 1, RsgCountR = 40, DBBeginR = 5, RsgBeginW = 1, RsgCountW = 64, DBBeginW = 2 };
+        real.CollectionMasterCommand.Add(coils.id, coils);
+        page = new Summary(real);
+        page.InputData();
+        rows = Rows(page);
+        Assert.Equal("O1.Data[2] - O1.Data[3]", rows[0][4]);
+        Assert.Equal("I1.Data[5] - I1.Data[6]", rows[1][4]);
     }
 
     [Fact]
