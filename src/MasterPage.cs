@@ -236,11 +236,11 @@ namespace ConfigWizard
                     }
                 }
 
-                // FC08 commands keep only a tag position, stored in DBBeginR, so the read/write
-                // fields are left untouched for them.
+                num_Slaveid.Value = (decimal)md.Station;
+                // FC08 commands keep only their station and a tag position (in DBBeginR), so the
+                // read/write fields are left untouched for them.
                 if (md.DataDirection != DataFlow.Cmd08)
                 {
-                    num_Slaveid.Value = (decimal)md.Station;
                     numeric_SizeR.Value = (decimal)md.RsgCountR;
                     numeric_fromR.Value = (decimal)md.RsgBeginR;
 

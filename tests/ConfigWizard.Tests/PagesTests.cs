@@ -55,6 +55,8 @@ public class PagesTests
         var second = NewCmd(2, RegType.Coil0);
         config.CollectionMasterCommand.Add(first.id, first);
         config.CollectionMasterCommand.Add(second.id, second);
+        var fc08 = new MasterCmd(Guid.NewGuid()) { Index = 3, Station = 9, DataDirection = DataFlow.Cmd08 };
+        config.CollectionMasterCommand.Add(fc08.id, fc08);
         var page = new MasterPage(config);
         page.InputData();
 
@@ -63,6 +65,9 @@ public class PagesTests
         Ui.Find<CheckBox>(page, "checkBox_Write").Checked = true;
         Ui.Find<NumericUpDown>(page, "numeric_SizeW").Value = 6;
         // Selecting the other row saves the controls into the first command.
+        Ui.Find<ListBox>(page, "listBox").SelectedIndex = 1;
+        // An FC08 row shows its own station, so leaving it keeps that station.
+        Ui.Find<ListBox>(page, "listBox").SelectedIndex = 2;
         Ui.Find<ListBox>(page, "listBox").SelectedIndex = 1;
         Ui.Find<CheckBox>(page, "chk_HeartBeat").Checked = true;
         Ui.Find<CheckBox>(page, "chk_ActiveFlag").Checked = false;
@@ -75,7 +80,8 @@ public class PagesTests
         Assert.Equal(6, first.RsgCountW);
         Assert.Equal(RegType.Rsg4Int, first.RegsterType);
         Assert.Equal(RegType.Coil0, second.RegsterType);
-        Assert.Equal(2, config.CmdNum);
+        Assert.Equal(9, fc08.Station);
+        Assert.Equal(3, config.CmdNum);
         Assert.Equal(0xffff, config.Heart_Active);
     }
 
