@@ -829,6 +829,10 @@ namespace ConfigWizard
                 num_size_4x_i.Minimum = 2;
                 num_size_3x.Minimum = 2;
                 num_size_4x.Minimum = 2;
+                // An odd count kept from SINT or INT is rounded up, so no register is dropped.
+                num_size_4x_i.Value += num_size_4x_i.Value % 2;
+                num_size_3x.Value += num_size_3x.Value % 2;
+                num_size_4x.Value += num_size_4x.Value % 2;
             }
 
             if (this.comboBox_TagType.SelectedIndex == 0) // SINT

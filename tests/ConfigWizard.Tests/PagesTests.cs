@@ -125,6 +125,20 @@ public class PagesTests
         Assert.Null(slavePage.OutputData());
         Assert.Equal(TagDataType.DINT, slave.DataType);
 
+        // An odd INT count left on the page is evened when a DINT configuration is loaded.
+        var odd = new DataContainer { SlaveID = 2, DataType = TagDataType.INT };
+        odd.Rsg30.Enable = true;
+        odd.Rsg30.RsgCount = 5;
+        var oddPage = new SlavePage(odd);
+        oddPage.InputData();
+        odd.DataType = TagDataType.DINT;
+        odd.Rsg30.Enable = false;
+        oddPage.InputData();
+        Ui.Find<CheckBox>(oddPage, "ck_3x").Checked = true;
+        Assert.Null(oddPage.OutputData());
+        Assert.Equal(6, odd.Rsg30.RsgCount);
+        Assert.Equal("O1.Data[0] - O1.Data[2]", Ui.Find<TextBox>(oddPage, "textBox_DB_3x").Text);
+
         var master = new DataContainer { SlaveID = 0, DataType = TagDataType.CDAB };
         var cmd = NewCmd(1, RegType.Rsg4Int);
         cmd.RsgCountR = 3;
