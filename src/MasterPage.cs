@@ -997,8 +997,11 @@ namespace ConfigWizard
                 bcolor = Color.Black;
 
             }
-            e.Graphics.FillRectangle(new SolidBrush(fcolor), e.Bounds);
-            e.Graphics.DrawString(templateName + (e.Index + 1).ToString(), e.Font, new SolidBrush(bcolor), e.Bounds);
+            using (SolidBrush fbrush = new SolidBrush(fcolor), bbrush = new SolidBrush(bcolor))
+            {
+                e.Graphics.FillRectangle(fbrush, e.Bounds);
+                e.Graphics.DrawString(templateName + (e.Index + 1).ToString(), e.Font, bbrush, e.Bounds);
+            }
             e.DrawFocusRectangle();
         }
 
@@ -1221,8 +1224,8 @@ namespace ConfigWizard
                 comboBox_RegType.Items.Clear();
                 comboBox_RegType.Items.Add("0xxxx(Coil Status)");
                 comboBox_RegType.Items.Add("1xxxx(Input Status)");
-                comboBox_RegType.Items.Add("3xxxx(Holding Register)");
-                comboBox_RegType.Items.Add("4xxxx(Input Register)");
+                comboBox_RegType.Items.Add("3xxxx(Input Register)");
+                comboBox_RegType.Items.Add("4xxxx(Holding Register)");
                 if (md != null)
                 {
                     if (md.RegsterType <= RegType.InputStatus)
@@ -1250,8 +1253,8 @@ namespace ConfigWizard
                 if (allowChangeType)
                 {
                     comboBox_RegType.Items.Clear();
-                    comboBox_RegType.Items.Add("3xxxx(Holding Register)");
-                    comboBox_RegType.Items.Add("4xxxx(Input Register)");
+                    comboBox_RegType.Items.Add("3xxxx(Input Register)");
+                    comboBox_RegType.Items.Add("4xxxx(Holding Register)");
                     if (md != null)
                     {
                        

@@ -108,6 +108,9 @@ namespace ConfigWizard
                 checkBox_Seq.CheckState = CheckState.Unchecked;
                 checkBox_Seq.Enabled = false;
                 comboBox_retry.Enabled = false;
+                // Unchecking runs ChangeSeqStat, which unlocks the delay; a slave keeps it locked.
+                numeric_PullDelay.ReadOnly = true;
+                numeric_PullDelay.Enabled = false;
             }
 
             txt_SN.Text = string.Format("{0:X2}-{1:X2}-{2:X2}-{3:X2}", config.SN[0], config.SN[1], config.SN[2], config.SN[3]);
