@@ -604,12 +604,25 @@ namespace ConfigWizard
             richTextBox.Text = outputMessage;
         }
 
+        // Lines of the print text already drawn on earlier pages of this print.
+        private int printedLines;
+
         private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            // All the text is drawn on one page with no paging, so a long summary runs off the
-            // bottom edge.
-            e.Graphics.DrawString(richTextBox.Text,
-               new System.Drawing.Font("Arial", 10), System.Drawing.Brushes.Black, 50, 125);
+            // The page is laid out in points, as the printer here draws; (36, 90) lies half an inch
+            // and an inch and a quarter from the corner. Each page takes the lines that fit above
+            // the bottom margin, which is given in hundredths of an inch.
+            e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+            string[] textLines = richTextBox.Text.Split('\n');
+            using (System.Drawing.Font font = new System.Drawing.Font("Arial", 10))
+            {
+                float lineHeight = font.GetHeight(e.Graphics);
+                for (float y = 90; printedLines < textLines.Length && y + lineHeight <= e.MarginBounds.Bottom * 0.72f; y += lineHeight)
+                {
+                    e.Graphics.DrawString(textLines[printedLines++], font, System.Drawing.Brushes.Black, 36, y);
+                }
+            }
+            e.HasMorePages = printedLines < textLines.Length;
         }
 
         /// <summary>
@@ -623,6 +636,7 @@ namespace ConfigWizard
             DialogResult result = pd.ShowDialog();
             if (result == DialogResult.OK)
             {
+                printedLines = 0;
                 printDocument1.Print();   
             }
         } 
