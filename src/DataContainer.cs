@@ -432,7 +432,7 @@ namespace ConfigWizard
             // OldLocalIP. The result is two bytes shorter: a slave configuration of 64 bytes
             // becomes a 62-byte file. Import reads the body back from offset 4 with the same
             // decoder.
-            string something = null;
+            string errorMessage = null;
             FileStream fs=null;
             BinaryWriter m_binWriter = null;
             try
@@ -464,7 +464,7 @@ namespace ConfigWizard
             }
             catch (Exception ex)
             {
-                something = ex.Message;
+                errorMessage = ex.Message;
             }
             finally
             {
@@ -475,7 +475,7 @@ namespace ConfigWizard
                 if (fs != null)
                     fs.Close();
             }
-            return something;
+            return errorMessage;
         }
 
         /// <summary>
@@ -876,7 +876,7 @@ namespace ConfigWizard
         /// </summary>
         private string InterImportFromNet(byte[] pNetData, int index)
         {
-            string something = null;
+            string errorMessage = null;
             int i = index;
             #region Mac Ip
             SN[0] = pNetData[i++];
@@ -1023,9 +1023,9 @@ namespace ConfigWizard
             // layout follows.
             SlaveID = pNetData[i++];
             byte tmp = pNetData[i++];
-            // Any type code above 6 falls back to SINT, so the enum never receives an undefined
+            // Any type code above DCBA falls back to SINT, so the enum never receives an undefined
             // value.
-            if (tmp > 6)
+            if (tmp > (byte)TagDataType.DCBA)
                 DataType = TagDataType.SINT;
             else
                 DataType = (TagDataType)tmp;
@@ -1330,12 +1330,11 @@ namespace ConfigWizard
                 Rsg40_in.RsgCount *= 256;
                 Rsg40_in.RsgCount += pNetData[i++];
             }
-            return something;
+            return errorMessage;
         }
 
         public string ImportFromNet(byte[] pNetData)
         {
-            string something = null;
             int i = 0;
             // All six lead-in bytes of a reply must match, or the reply is rejected as a failed
             // connection before anything is changed.
@@ -1365,14 +1364,13 @@ namespace ConfigWizard
                 return Resources.ConnectFail;
             }
             // Decoding starts right after the six checked bytes.
-            something= InterImportFromNet(pNetData,6);
-            return something;
+            return InterImportFromNet(pNetData,6);
         }
 
         //import from file
         public string Import(string path)
         {
-            string something = null;
+            string errorMessage = null;
             FileStream fs = null;
             BinaryReader r = null;
 
@@ -1387,18 +1385,18 @@ namespace ConfigWizard
                     r = new System.IO.BinaryReader(fs);
                     // Reads up to 0x800 bytes. That covers the largest file: 60 commands give 40 +
                     // 14 * 60 - 2 = 878 bytes.
-                    byte[] data = (byte[])r.ReadBytes(0x800);
+                    byte[] data = r.ReadBytes(0x800);
                     // The first four bytes of a backup file are the address stored by Export, not
                     // part of the configuration body.
                     OldLocalIP[0] = data[0];
                     OldLocalIP[1] = data[1];
                     OldLocalIP[2] = data[2];
                     OldLocalIP[3] = data[3];
-                    something = InterImportFromNet(data,4);
+                    errorMessage = InterImportFromNet(data,4);
                 }
                 catch (Exception)
                 {
-                    something = Resources.ReadFail;
+                    errorMessage = Resources.ReadFail;
                 }
                 finally
                 {
@@ -1410,10 +1408,10 @@ namespace ConfigWizard
             }
             else
             {
-                something = Resources.FileNotExist;
+                errorMessage = Resources.FileNotExist;
             };
 
-            return something;
+            return errorMessage;
         }
         #endregion
     }
