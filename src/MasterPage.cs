@@ -451,9 +451,9 @@ namespace ConfigWizard
         /// </summary>
         private void btn_New_Click(object sender, EventArgs e)
         {
-            if (listBox.Items.Count >= 60)
+            if (listBox.Items.Count >= DataContainer.MAXCMDCOUNT)
             {
-                MessageBox.Show(string.Format(Properties.Resources.ExceedMaxCMD, 60));
+                MessageBox.Show(string.Format(Properties.Resources.ExceedMaxCMD, DataContainer.MAXCMDCOUNT));
                 return;
             }
 

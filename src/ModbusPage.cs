@@ -17,10 +17,10 @@ namespace ConfigWizard
             // The designer minimums are 250 for the delay and 500 for the timeout. These lines
             // lower both to 10 so stored values from 10 to 9999 can load. Values outside that
             // range make the Value setters in InputData throw.
-            numeric_PullDelay.Minimum = 10;
-            numeric_PullDelay.Maximum = 9999;
-            numeric_ResTimeOut.Minimum = 10;
-            numeric_ResTimeOut.Maximum = 9999;
+            numeric_PullDelay.Minimum = DataContainer.MinPollDelay;
+            numeric_PullDelay.Maximum = DataContainer.MaxPollDelay;
+            numeric_ResTimeOut.Minimum = DataContainer.MinRespTimeOut;
+            numeric_ResTimeOut.Maximum = DataContainer.MaxRespTimeOut;
             // The retry default is index 3 until InputData loads a stored value in master
             // sequential mode.
             comboBox_retry.SelectedIndex = 3;
