@@ -73,7 +73,7 @@ namespace ConfigWizard
 
             // Only the low 15 bits carry the enable flag. 0x7fff in those bits means disabled; any
             // other value means enabled.
-            UInt16 state = (UInt16)((UInt16)config.Heart_Active & 0x7fff);
+            UInt16 state = (UInt16)(config.Heart_Active & 0x7fff);
             if (state == 0x7fff)
             {
                 chk_ActiveFlag.Checked = false;
@@ -84,7 +84,7 @@ namespace ConfigWizard
             }
 
             // Bit 15 (0x8000) is the heartbeat flag and is read separately from the enable bits.
-            state = (UInt16)config.Heart_Active;
+            state = config.Heart_Active;
             if ((state & 0x8000) == 0)
             {
                 chk_HeartBeat.Checked = false;
@@ -199,8 +199,8 @@ namespace ConfigWizard
         {
             if (LastSelIndex >= 0)
             {
-                MasterCmd Me = listBox.Items[LastSelIndex] as MasterCmd;
-                SetMasterCmd(Me);
+                MasterCmd lastCmd = listBox.Items[LastSelIndex] as MasterCmd;
+                SetMasterCmd(lastCmd);
             }
 
             if (listBox.SelectedIndex >= 0)
@@ -236,33 +236,33 @@ namespace ConfigWizard
                     }
                 }
 
-                num_Slaveid.Value = (decimal)md.Station;
+                num_Slaveid.Value = md.Station;
                 // FC08 commands keep only their station and a tag position (in DBBeginR), so the
                 // read/write fields are left untouched for them.
                 if (md.DataDirection != DataFlow.Cmd08)
                 {
-                    numeric_SizeR.Value = (decimal)md.RsgCountR;
-                    numeric_fromR.Value = (decimal)md.RsgBeginR;
+                    numeric_SizeR.Value = md.RsgCountR;
+                    numeric_fromR.Value = md.RsgBeginR;
 
                     // A stored tag start beyond the current maximum is clamped, and the command
                     // itself is updated. Otherwise setting Value would throw
                     // ArgumentOutOfRangeException.
-                    if ((decimal)md.DBBeginR > numeric_DB_BeginR.Maximum)
+                    if (md.DBBeginR > numeric_DB_BeginR.Maximum)
                     {
                         md.DBBeginR = (int)numeric_DB_BeginR.Maximum;
                     }
-                    numeric_DB_BeginR.Value = (decimal)md.DBBeginR;
+                    numeric_DB_BeginR.Value = md.DBBeginR;
                     // Seeds the previous-size memory used by the even-count nudging, so loading a
                     // row is not taken as an up or down step.
                     lastsizeR = numeric_SizeR.Value;
-                    numeric_SizeW.Value = (decimal)md.RsgCountW;
-                    numeric_fromW.Value = (decimal)md.RsgBeginW;
+                    numeric_SizeW.Value = md.RsgCountW;
+                    numeric_fromW.Value = md.RsgBeginW;
 
-                    if ((decimal)md.DBBeginW > numeric_DB_BeginW.Maximum)
+                    if (md.DBBeginW > numeric_DB_BeginW.Maximum)
                     {
                         md.DBBeginW = (int)numeric_DB_BeginW.Maximum;
                     }
-                    numeric_DB_BeginW.Value = (decimal)md.DBBeginW;
+                    numeric_DB_BeginW.Value = md.DBBeginW;
                     lastsizeW = numeric_SizeW.Value;
 
                 }
@@ -337,7 +337,7 @@ namespace ConfigWizard
             }
             else
             {
-                Max = (122);
+                Max = 122;
                 if (Max > 65535 - (int)numeric_fromR.Value)
                 {
                     Max = 65535 - (int)numeric_fromR.Value;
@@ -375,7 +375,7 @@ namespace ConfigWizard
             }
             else
             {
-                Max = (122);
+                Max = 122;
                 if (Max > 65535 - (int)numeric_fromW.Value)
                 {
                     Max = 65535 - (int)numeric_fromW.Value;
@@ -1312,12 +1312,12 @@ namespace ConfigWizard
             // Selecting each row in turn saves every command through the selection handler under
             // the new type. This rewrites each stored RegType and rounds its counts. The original
             // selection is then restored.
-            int aa = listBox.SelectedIndex;
+            int selected = listBox.SelectedIndex;
             for (int i = 0; i < listBox.Items.Count; i++)
             {
                 listBox.SelectedIndex = i;
             }
-            listBox.SelectedIndex = aa;
+            listBox.SelectedIndex = selected;
         }
 
         private void chk_ActiveFlag_CheckedChanged(object sender, EventArgs e)
