@@ -60,7 +60,7 @@ namespace ConfigWizard
         public override void InputData()
         {
             //设置tag类型
-            if ((int)config.DataType > 6 || (int)config.DataType < 0)
+            if ((int)config.DataType > (int)TagDataType.DCBA || (int)config.DataType < 0)
             {
                 comboBox_TagType.SelectedIndex = 0;
             }
@@ -158,7 +158,7 @@ namespace ConfigWizard
             // Bit 15 of Heart_Active holds the status-flag choice and bits 0-14 the enable choice;
             // masking bit 15 off first means a stored 0xFFFF still reads as 0x7FFF, so the enable
             // box is unchecked whether or not the status bit is set.
-            UInt16 val = (UInt16)(config.Heart_Active & (UInt16)0x7FFF);
+            UInt16 val = (UInt16)(config.Heart_Active & 0x7FFF);
             if (val == 0x7FFF)
             {
                 this.chk_ActiveFlag.Checked = false;
@@ -168,7 +168,7 @@ namespace ConfigWizard
                 this.chk_ActiveFlag.Checked = true;
             }
 
-            if (0 == (config.Heart_Active & (UInt16)0x8000))
+            if (0 == (config.Heart_Active & 0x8000))
             {
                 this.chk_HeartBeat.Checked = false;
             }
@@ -278,13 +278,13 @@ namespace ConfigWizard
         int   calcCoilTagBeginMax(int count,bool isOut,TagDataType DType)
         {
             int CoilFactor = GetCoilFactor();
-            int unlockbytes = count / CoilFactor;
+            int elements = count / CoilFactor;
             int max = calcNormalMax(isOut, DType);
             if (count % CoilFactor > 0)
             {
-                unlockbytes++;
+                elements++;
             }
-            return (max - unlockbytes);
+            return (max - elements);
             }
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace ConfigWizard
 
             // Read coils start at 004001, so the end address is 4000 plus the count; with count 16
             // this shows "004001 - 004016".
-            textBox_0x_i.Text = String.Format("004001 - {0:D6}", (int)4000 + (int)num_size_0x_i.Value);
+            textBox_0x_i.Text = String.Format("004001 - {0:D6}", 4000 + (int)num_size_0x_i.Value);
             textBox_DB_0x_i.Text = GetDBtxt0x_in();
         }
 
@@ -375,9 +375,9 @@ namespace ConfigWizard
             double RsgFactor = GetRsgFactor();
             // The cast truncates, which only matters for an odd count with the 4-byte types; the
             // REAL/DINT handlers keep the count even so no half element is lost.
-            int Devides = (int)(count * RsgFactor);
+            int elements = (int)(count * RsgFactor);
             int max = calcNormalMax(isOut, DType);
-            return (max - Devides);
+            return (max - elements);
         }
         decimal last3xsize = 0;
         decimal last4xsize = 0;
@@ -545,20 +545,20 @@ namespace ConfigWizard
             // cleared in bit 15 without touching those low bits.
             if (this.chk_ActiveFlag.Checked)
             {
-                config.Heart_Active = (UInt16)1;
+                config.Heart_Active = 1;
             }
             else
             {
-                config.Heart_Active = (UInt16)0x7fff;
+                config.Heart_Active = 0x7fff;
             }
 
             if (chk_HeartBeat.Checked)
             {
-                config.Heart_Active |= (UInt16)0x8000;
+                config.Heart_Active |= 0x8000;
             }
             else
             {
-                config.Heart_Active &= (UInt16)0x7fff;
+                config.Heart_Active &= 0x7fff;
             }
 
             // The page reports no validation message; results go only into config.
@@ -611,8 +611,7 @@ namespace ConfigWizard
             }
             EndBit += (int)num_DBBegin_0x.Value;
 
-            String strTextBox = String.Format("O1.Data[{0}] - O1.Data[{1}]", num_DBBegin_0x.Value, EndBit - 1);
-            return strTextBox;
+            return String.Format("O1.Data[{0}] - O1.Data[{1}]", num_DBBegin_0x.Value, EndBit - 1);
         }
 
         /// <summary>
@@ -685,8 +684,7 @@ namespace ConfigWizard
             }
             EndBit += (int)num_DBBegin_0x_i.Value;
 
-            String strTextBox = String.Format("I1.Data[{0}] - I1.Data[{1}]", num_DBBegin_0x_i.Value, EndBit - 1);
-            return strTextBox;
+            return String.Format("I1.Data[{0}] - I1.Data[{1}]", num_DBBegin_0x_i.Value, EndBit - 1);
         }
 
         private string GetDBtxt1x()
@@ -700,8 +698,7 @@ namespace ConfigWizard
             }
             EndBit += (int)num_DBBegin_1x.Value;
 
-            String strTextBox = String.Format("O1.Data[{0}] - O1.Data[{1}]", num_DBBegin_1x.Value, EndBit - 1);
-            return strTextBox;
+            return String.Format("O1.Data[{0}] - O1.Data[{1}]", num_DBBegin_1x.Value, EndBit - 1);
         }
 
         private string GetDBtxt3x()
@@ -733,8 +730,7 @@ namespace ConfigWizard
                     break;
             }
 
-            String strTextBox = String.Format("O1.Data[{0}] - O1.Data[{1}]", start, EndByte - 1);
-            return strTextBox;
+            return String.Format("O1.Data[{0}] - O1.Data[{1}]", start, EndByte - 1);
         }
 
         private string GetDBtxt4x()
@@ -763,8 +759,7 @@ namespace ConfigWizard
                     break;
             }
 
-            String strTextBox = String.Format("O1.Data[{0}] - O1.Data[{1}]", start, EndByte - 1);
-            return strTextBox;
+            return String.Format("O1.Data[{0}] - O1.Data[{1}]", start, EndByte - 1);
         }
 
         private string GetDBtxt4x_in()
@@ -793,8 +788,7 @@ namespace ConfigWizard
                     break;
             }
 
-            String strTextBox = String.Format("I1.Data[{0}] - I1.Data[{1}]", start, EndByte - 1);
-            return strTextBox;
+            return String.Format("I1.Data[{0}] - I1.Data[{1}]", start, EndByte - 1);
         }
 
         private void comboBox_TagType_SelectedIndexChanged(object sender, EventArgs e)
