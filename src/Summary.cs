@@ -79,7 +79,7 @@ namespace ConfigWizard
             string data = string.Empty;
             string tag = string.Empty;
             string symbol = string.Empty;
-            string station = string.Empty;
+            string rowFormat = string.Empty;
             int dbEnd;
             
             // The IPAddress constructor needs a 4- or 16-byte array, otherwise it throws.
@@ -114,7 +114,7 @@ namespace ConfigWizard
                 lbl_title.Text = ConfigWizard.Properties.Resources.WorkAsMaster;
                 outputMessage = outputMessage + ConfigWizard.Properties.Resources.WorkAsMaster + "\n\n";
                 outputMessage += string.Format(ConfigWizard.Properties.Resources.PrintFormatMoreTab, ConfigWizard.Properties.Resources.TagNO, ConfigWizard.Properties.Resources.TagName, "\t" + ConfigWizard.Properties.Resources.TagType, ConfigWizard.Properties.Resources.TagDesp);
-                station = ConfigWizard.Properties.Resources.PrintFormatMoreTab;
+                rowFormat = ConfigWizard.Properties.Resources.PrintFormatMoreTab;
                 IOrderedEnumerable<MasterCmd> sortedCmd = config.CollectionMasterCommand.Values.OrderBy(
                     delegate(MasterCmd c)
                     {
@@ -232,7 +232,7 @@ namespace ConfigWizard
                         // The PrintFormatMoreTab resource is used as the row template. It needs at
                         // least four placeholders, in the order: number, tag range, arrow, data
                         // range.
-                        outputMessage += string.Format(station, mc.Index, tag, symbol, data);
+                        outputMessage += string.Format(rowFormat, mc.Index, tag, symbol, data);
                         outputMessage += "\n";
                         outputMessage += string.Format("{0,-10}{1}{2,-25}", "  ", "\t", data);
 
@@ -334,7 +334,7 @@ namespace ConfigWizard
                             default:
                                 break;
                         }
-                        outputMessage += string.Format(station, mc.Index, tag, symbol, data);
+                        outputMessage += string.Format(rowFormat, mc.Index, tag, symbol, data);
                         outputMessage += "\n";
                         outputMessage += string.Format("{0,-10}{1}{2,-25}", "  ", "\t", data);
 
@@ -358,7 +358,7 @@ namespace ConfigWizard
                         symbol = "-->";
                         data = string.Format("I1.Data[{0}]", mc.DBBeginR);
                         tag = "FC08";
-                        outputMessage += string.Format(station, mc.Index, tag, symbol, data);
+                        outputMessage += string.Format(rowFormat, mc.Index, tag, symbol, data);
                         outputMessage += "\n";
                         outputMessage += string.Format("{0,-10}{1}{2,-25}", "  ", "\t", data);
 
