@@ -173,6 +173,10 @@ namespace ConfigWizard
                                 }
                                 break;
                             case TagDataType.DINT:
+                            case TagDataType.ABCD:
+                            case TagDataType.BADC:
+                            case TagDataType.CDAB:
+                            case TagDataType.DCBA:
                                 if (mc.RegsterType == RegType.Coil0 || mc.RegsterType == RegType.Coil1)
                                 {
                                     dbEnd = mc.RsgCountW / 32;
@@ -191,14 +195,6 @@ namespace ConfigWizard
                                     dbEnd = dbEnd + mc.DBBeginW;
                                 }
 
-                                break;
-                            case TagDataType.ABCD:
-                            case TagDataType.BADC:
-                            case TagDataType.CDAB:
-                            case TagDataType.DCBA:
-                                // As in the DINT branch, coils pack 32 to an element, rounded up.
-                                dbEnd = (mc.RegsterType == RegType.Coil0 || mc.RegsterType == RegType.Coil1) ? (mc.RsgCountW + 31) / 32 : mc.RsgCountW / 2;
-                                dbEnd = dbEnd + mc.DBBeginW;
                                 break;
                             default:
                                 break;
@@ -288,6 +284,10 @@ namespace ConfigWizard
                                 }
                                 break;
                             case TagDataType.DINT:
+                            case TagDataType.ABCD:
+                            case TagDataType.BADC:
+                            case TagDataType.CDAB:
+                            case TagDataType.DCBA:
                                 if (mc.RegsterType == RegType.Coil0 || mc.RegsterType == RegType.Coil1)
                                 {
                                     dbEnd = mc.RsgCountR / 32;
@@ -302,14 +302,6 @@ namespace ConfigWizard
                                     dbEnd = mc.RsgCountR / 2;
                                     dbEnd = dbEnd + mc.DBBeginR;
                                 }
-
-                                break;
-                            case TagDataType.ABCD:
-                            case TagDataType.BADC:
-                            case TagDataType.CDAB:
-                            case TagDataType.DCBA:
-                                dbEnd = (mc.RegsterType == RegType.Coil0 || mc.RegsterType == RegType.Coil1) ? (mc.RsgCountR + 31) / 32 : mc.RsgCountR / 2;
-                                dbEnd = dbEnd + mc.DBBeginR;
 
                                 break;
                             default:
